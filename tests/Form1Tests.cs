@@ -2,6 +2,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
+// Mono's Windows Forms is not safe for forms on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WindowsFormsApplication1.Tests
 {
   public class Form1Tests
