@@ -130,6 +130,7 @@ namespace WindowsFormsApplication1
           // 
           // Timer_Senden
           // 
+          this.Timer_Senden.Enabled = true;
           this.Timer_Senden.Tick += new System.EventHandler(this.Timer_Senden_Tick);
           // 
           // Form1
