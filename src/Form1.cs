@@ -129,13 +129,12 @@ namespace WindowsFormsApplication1
 
     private void Timer_Senden_Tick(object sender, EventArgs e)
     {
-
+      teb_empfangen.Text = Einlesen;
       senden_neu = String.Format("{0:D3}", teb_gesendet.Text) + '\n';
       // A line is sent only when it differs from the last one sent.
       if (Datenmodus == true && COMPORT.IsOpen == true && senden_alt != senden_neu)
       {
         COMPORT.Write(senden_neu);
-        teb_gesendet.Text = senden_neu;
         senden_alt = senden_neu;
       }
     }
