@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.IO.Ports;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,6 +32,31 @@ namespace WindowsFormsApplication1.Tests
       Application.DoEvents();
     }
 
+    SerialPort Port
+    {
+      get { return (SerialPort)typeof(Form1).GetField("COMPORT", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form); }
+    }
+
+    // Lets the form run (and its send timer tick) for the given time.
+    void Warte(int ms)
+    {
+      DateTime ende = DateTime.Now.AddMilliseconds(ms);
+      while (DateTime.Now < ende)
+      {
+        Application.DoEvents();
+        System.Threading.Thread.Sleep(10);
+      }
+    }
+
+    // Data mode on COM 3 with text in "String - senden"; the stand-in's loopback sends it back.
+    void SendeImDatenmodus(string text)
+    {
+      form.Controls["teb_gesendet"].Text = text;
+      Klicke("bt_Datenmodus", 2);
+      Port.ReadTimeout = 1000; // Mono's reads block while nothing has come back
+      Warte(500);
+    }
+
     [Fact]
     public void Datenmodus_und_Programmiermodus_auf_COM3()
     {
@@ -39,8 +66,27 @@ namespace WindowsFormsApplication1.Tests
       Assert.Equal(Color.White, meldungen.BackColor);
       Klicke("bt_prog_modus", 2);
       Assert.Equal("My Smart USB befindet sich in Programmiermodus", meldungen.Text);
-      Assert.False(((System.IO.Ports.SerialPort)typeof(Form1).GetField("COMPORT",
-        System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).IsOpen);
+      Assert.False(Port.IsOpen);
+    }
+
+    [Fact]
+    public void Datenmodus_sendet_den_String_einmal()
+    {
+      SendeImDatenmodus("42");
+      Assert.Equal("42\n", Port.ReadExisting());
+    }
+
+    [Fact]
+    public void Datenmodus_zeigt_den_empfangenen_String()
+    {
+      SendeImDatenmodus("42");
+      Assert.True(Port.BytesToRead > 0);
+      // Mono never raises DataReceived; raise it as the operating system would.
+      typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance, null,
+        new[] { typeof(SerialDataReceivedEventArgs) }, null)
+        .Invoke(Port, new object[] { null });
+      Warte(300);
+      Assert.Equal("42", form.Controls["teb_empfangen"].Text);
     }
 
     [Fact]
