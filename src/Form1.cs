@@ -161,7 +161,8 @@ namespace WindowsFormsApplication1
     {
       try
       {
-        if (COMPORT.IsOpen == true)
+        // At 19200 baud a mode command is running; its reply is left to the button's ReadLine.
+        if (COMPORT.IsOpen == true && COMPORT.BaudRate == 9600)
         {
           Einlesen = COMPORT.ReadLine();
         }

@@ -57,6 +57,14 @@ namespace WindowsFormsApplication1.Tests
       Warte(500);
     }
 
+    // Mono never raises DataReceived; raise it as the operating system would.
+    void DataReceived()
+    {
+      typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance, null,
+        new[] { typeof(SerialDataReceivedEventArgs) }, null)
+        .Invoke(Port, new object[] { null });
+    }
+
     [Fact]
     public void Datenmodus_und_Programmiermodus_auf_COM3()
     {
@@ -79,14 +87,26 @@ namespace WindowsFormsApplication1.Tests
     [Fact]
     public void Datenmodus_zeigt_den_empfangenen_String()
     {
-      SendeImDatenmodus("42");
+      SendeImDatenmodus("Hallo");
       Assert.True(Port.BytesToRead > 0);
-      // Mono never raises DataReceived; raise it as the operating system would.
-      typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.NonPublic | BindingFlags.Instance, null,
-        new[] { typeof(SerialDataReceivedEventArgs) }, null)
-        .Invoke(Port, new object[] { null });
+      DataReceived();
       Warte(300);
-      Assert.Equal("42", form.Controls["teb_empfangen"].Text);
+      Assert.Equal("Hallo", form.Controls["teb_empfangen"].Text);
+    }
+
+    [Fact]
+    public void DataReceived_laesst_die_Antwort_auf_den_Modusbefehl_liegen()
+    {
+      Klicke("bt_Datenmodus", 2);
+      // the port as the button leaves it between sending the mode command and its ReadLine
+      Port.Close();
+      Port.BaudRate = 19200;
+      Port.Open();
+      Port.Write(new byte[] { 0xE6, 0xB5, 0xBA, 0xB9, 0xB2, 0xB3, 0xA9, 0x64 }, 0, 8);
+      System.Threading.Thread.Sleep(300);
+      DataReceived();
+      Port.ReadTimeout = 1000;
+      Assert.Equal("d\r", Port.ReadLine());
     }
 
     [Fact]
