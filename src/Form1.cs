@@ -130,7 +130,7 @@ namespace WindowsFormsApplication1
     private void Timer_Senden_Tick(object sender, EventArgs e)
     {
       teb_empfangen.Text = Einlesen;
-      senden_neu = String.Format("{0:D3}", teb_gesendet.Text) + '\n';
+      senden_neu = (int.TryParse(teb_gesendet.Text, out int zahl) ? String.Format("{0:D3}", zahl) : teb_gesendet.Text) + '\n';
       // A line is sent only when it differs from the last one sent.
       if (Datenmodus == true && COMPORT.IsOpen == true && senden_alt != senden_neu)
       {

@@ -81,7 +81,7 @@ namespace WindowsFormsApplication1.Tests
     public void Datenmodus_sendet_den_String_einmal()
     {
       SendeImDatenmodus("42");
-      Assert.Equal("42\n", Port.ReadExisting());
+      Assert.Equal("042\n", Port.ReadExisting());
     }
 
     [Fact]
